@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Negocio.Funciones
+{
+    public class cManejoArchivosFichadas
+    {
+
+        private string _Path;
+        private StreamWriter file;
+        private string _NombreArchivoFichadas;
+
+        public string Path
+        {
+            get { return _Path; }
+            set { _Path = value; }
+        }
+
+        public string NombreArchivoFichadas
+        {
+            get { return _NombreArchivoFichadas; }
+            set { _NombreArchivoFichadas = value; }
+        }
+        public cManejoArchivosFichadas(string path, string File)
+        {
+            this.Path = path;
+            this.NombreArchivoFichadas = File;
+            try
+            {
+                file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
+            }
+            catch (Exception e1) 
+            {
+                string ss = e1.Message.ToString();
+              }
+        }
+
+        /// <summary>
+        /// si el archivo supero el tamaño maximo retorna true caso contrario false
+        /// </summary>
+        /// <returns></returns>
+        public bool tamañoMaximo()
+        {
+            FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoFichadas);
+            if (f.Length > System.Convert.ToInt32(Entidades.cConst.tamaños._512K))
+                return true;
+            else
+                return false;
+        }
+
+        /// <summary>
+        /// Escribe un registro en el archivo de fichadas
+        /// </summary>
+        /// <param name="registro"></param>
+        public void Escribir(string registro)
+        {
+            DateTime AhoraMismo = new DateTime();
+            AhoraMismo = DateTime.Now;
+            if (tamañoMaximo())
+            {
+                file.Close();
+                FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoFichadas);
+                f.CopyTo(this.Path + "\\" + this.NombreArchivoFichadas + AhoraMismo.Year +
+                         AhoraMismo.Month + AhoraMismo.Day + " " +
+                         AhoraMismo.Hour + AhoraMismo.Minute + AhoraMismo.Second);
+                f.Delete();
+                file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
+            }
+            file.WriteLine(registro);
+            file.Flush();
+            file.Close();
+        }
+ 
+    }
+}
