@@ -43,7 +43,7 @@ namespace Negocio.Funciones
         public bool tamañoMaximo()
         {
             FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoFichadas);
-            if (f.Length > System.Convert.ToInt32(Entidades.cConst.tamaños._512K))
+            if (f.Length > System.Convert.ToInt32(Entidades.cConst.tamaños.TAMAÑOFILEFICHADAS))
                 return true;
             else
                 return false;

@@ -40,7 +40,7 @@ namespace Negocio.Funciones
         public bool tamañoMaximo()
         {
             FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoErrorTecnico);
-            if (f.Length > System.Convert.ToInt32(Entidades.cConst.tamaños._512K))
+            if (f.Length > System.Convert.ToInt32(Entidades.cConst.tamaños.TAMAÑOLOG))
                 return true;
             else
                 return false;

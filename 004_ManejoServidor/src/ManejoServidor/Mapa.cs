@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Funciones;
+using Negocio.Funciones;
 
 namespace Servidor.ManejoServidor
 {

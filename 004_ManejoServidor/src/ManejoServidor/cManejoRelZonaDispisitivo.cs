@@ -2,7 +2,7 @@
 
 using System.Data;
 using Entidades;
-using Funciones;
+using Negocio.Funciones;
 using Servidor.cDAOAccess;
 
 #endregion

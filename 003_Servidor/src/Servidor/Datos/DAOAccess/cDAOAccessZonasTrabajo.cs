@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.OleDb;
-using DAOAccess;
-using Funciones;
+using Servidor.cDAOAccess;
+using Negocio.Funciones;
 using Entidades;
 using System.Data;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
   using System.Data.OleDb;
   using System.IO;
-  using Servidor.BaseDeDatosServidor;
+  using Servidor.cDAOAccess;
   using Entidades;
   using Servidor.ManejoServidor;
   using Negocio.Funciones;
