@@ -14,8 +14,8 @@ namespace Negocio.Funciones
         /// <returns></returns>
         public IPAddress GetExternalIp()
         {
-            string whatIsMyIp = "http://cual-es-mi-ip-publica.com/";
-            string Reg1 = "<big>IP Publica: *</big>";
+            string whatIsMyIp = ConfigurationManager.AppSettings["PaginaIpPublica"];
+            string Reg1 = "(?<=<big>IP Publica: *)[^<\\s]+(?= *</big>)";
             WebClient wc = new WebClient();
                 UTF8Encoding utf8 = new UTF8Encoding();
             string requestHtml = "";
