@@ -16,8 +16,15 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string cadenaConexion)
         {
-            string archivo = Regex.Match(cadenaConexion, "Data Source=([^;]*)").Groups[1].Value.Replace('\\', '/');
-            conexion = new SqliteConnection("Data Source=" + archivo + ";FailIfMissing=True");
+            conexion = new SqliteConnection("Data Source=" + Archivo(cadenaConexion) + ";FailIfMissing=True");
+        }
+
+        /// <summary>
+        /// El archivo "Data Source" de una cadena de conexion Jet
+        /// </summary>
+        internal static string Archivo(string cadenaConexion)
+        {
+            return Regex.Match(cadenaConexion, "Data Source=([^;]*)").Groups[1].Value.Replace('\\', '/');
         }
 
         public void Open()

@@ -148,14 +148,31 @@ namespace Pruebas
         }
 
         [Fact]
-        public void Escalar_devuelve_un_entero_y_compactar_sin_Jet_devuelve_menos_uno()
+        public void Escalar_devuelve_un_entero()
         {
             new cManejoZonas().Agregar(Zona("Deposito", ""));
             // la lista de parametros es del tipo OleDbParameter del programa, no del de System.Data
             MethodInfo escalar = typeof(conexionAccess).GetMethod("EjecutarEscalar");
             object total = escalar.Invoke(new conexionAccess(), new[] { "select count(*) from ZonasTrabajo", Activator.CreateInstance(escalar.GetParameters()[1].ParameterType), CommandType.Text });
             Assert.Equal(1, total);
-            Assert.Equal(-1, new cDAOAccessZonasTrabajo().compactarBaseDatos());
+        }
+
+        [Fact]
+        public void Compactar_achica_la_base_y_conserva_los_datos()
+        {
+            var dao = new cDAOAccessFichadas();
+            var fichada = new cFichadas { IdFichada = 1, FechaHora = new DateTime(2026, 12, 1, 8, 0, 0), Latitud = new string('4', 2000), Longitud = "-58.4", IdZonaTrabajo = 1, IdDispositivoMobil = 3, IdEvento = 1 };
+            for (int i = 0; i < 300; i++)
+                dao.Agregar(fichada);
+            fichada.IdFichada = 2;
+            dao.Agregar(fichada);
+            dao.Eliminar(1);
+            long antes = new FileInfo(BaseDePrueba.Archivo).Length;
+
+            Assert.Equal(0, new cDAOAccessZonasTrabajo().compactarBaseDatos());
+            Assert.True(new FileInfo(BaseDePrueba.Archivo).Length < antes / 10);
+            Assert.Equal(fichada.Latitud, dao.BuscarbyIdFichada("2").Rows[0]["Latitud"]);
+            Assert.Equal(new[] { BaseDePrueba.Archivo }, Directory.GetFiles(Path.GetDirectoryName(BaseDePrueba.Archivo), "*" + Path.GetFileName(BaseDePrueba.Archivo)));
         }
 
         [Fact]
