@@ -2,7 +2,6 @@
 // no existe: la interfaz JetEngine que llama conexionAccess.compactarBase y el motor que la implementa sobre el
 // archivo SQLite del stand-in de System.Data.OleDb. Lo crea la activacion COM de stubs/System.Runtime.InteropServices.cs.
 using System.Data.OleDb;
-using Mono.Data.Sqlite;
 
 namespace JRO
 {
@@ -23,8 +22,8 @@ namespace JRO
             origen.Open();
             try
             {
-                var comando = new SqliteCommand("VACUUM INTO ?", origen.conexion);
-                comando.Parameters.Add(new SqliteParameter { Value = OleDbConnection.Archivo(Destconnection) });
+                var comando = new OleDbCommand("VACUUM INTO @destino", origen);
+                comando.Parameters.Add(new OleDbParameter("@destino", OleDbConnection.Archivo(Destconnection)));
                 comando.ExecuteNonQuery();
             }
             finally
