@@ -42,8 +42,10 @@ namespace Pruebas
         {
             string carpeta = Path.Combine(Directory.GetCurrentDirectory(), "archivos", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(carpeta);
-            abrir(carpeta, "corto.txt")("primera linea");
-            Assert.Equal("primera linea" + Environment.NewLine, File.ReadAllText(Path.Combine(carpeta, "corto.txt")));
+            Action<string> escribir = abrir(carpeta, "corto.txt");
+            escribir("primera linea");
+            escribir("segunda linea");
+            Assert.Equal("primera linea" + Environment.NewLine + "segunda linea" + Environment.NewLine, File.ReadAllText(Path.Combine(carpeta, "corto.txt")));
 
             string largo = Path.Combine(carpeta, "largo.txt");
             File.WriteAllText(largo, new string('x', 512 * 1024 + 1));

@@ -30,6 +30,10 @@ namespace Negocio.Funciones
                 Console.Write(we.ToString());
               
             }
+            finally
+            {
+                wc.Dispose();
+            }
             rx = new System.Text.RegularExpressions.Regex(Reg1);
             mx = rx.Match(requestHtml);
             IPAddress externalIp = null;

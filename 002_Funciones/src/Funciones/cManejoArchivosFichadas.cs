@@ -33,6 +33,7 @@ namespace Negocio.Funciones
             catch (Exception e1) 
             {
                 string ss = e1.Message.ToString();
+                throw;
               }
         }
 
@@ -57,13 +58,13 @@ namespace Negocio.Funciones
         {
             DateTime AhoraMismo = new DateTime();
             AhoraMismo = DateTime.Now;
+            if (file.BaseStream == null) // la escritura anterior cerro el archivo
+                file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
             if (tamañoMaximo())
             {
                 file.Close();
                 FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoFichadas);
-                f.CopyTo(this.Path + "\\" + this.NombreArchivoFichadas + AhoraMismo.Year +
-                         AhoraMismo.Month + AhoraMismo.Day + " " +
-                         AhoraMismo.Hour + AhoraMismo.Minute + AhoraMismo.Second);
+                f.CopyTo(this.Path + "\\" + this.NombreArchivoFichadas + AhoraMismo.ToString("yyyyMMdd HHmmss"));
                 f.Delete();
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
             }

@@ -53,9 +53,7 @@ namespace Negocio.Funciones
             {
                 file.Close();
                 FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoLog);
-                f.CopyTo(this.Path + "\\" + this.NombreArchivoLog + AhoraMismo.Year +
-                         AhoraMismo.Month + AhoraMismo.Day + " " +
-                         AhoraMismo.Hour + AhoraMismo.Minute + AhoraMismo.Second);
+                f.CopyTo(this.Path + "\\" + this.NombreArchivoLog + AhoraMismo.ToString("yyyyMMdd HHmmss"));
                 f.Delete();
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoLog, true);
             }

@@ -54,13 +54,13 @@ namespace Negocio.Funciones
         {
             DateTime AhoraMismo = new DateTime();
             AhoraMismo = DateTime.Now;
+            if (file.BaseStream == null) // la escritura anterior cerro el archivo
+                file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoErrorTecnico, true);
             if (tamañoMaximo())
             {
                 file.Close();
                 FileInfo f = new FileInfo(this.Path + "\\" + this.NombreArchivoErrorTecnico);
-                f.CopyTo(this.Path + "\\" + this.NombreArchivoErrorTecnico + AhoraMismo.Year +
-                         AhoraMismo.Month + AhoraMismo.Day + " " +
-                         AhoraMismo.Hour + AhoraMismo.Minute + AhoraMismo.Second);
+                f.CopyTo(this.Path + "\\" + this.NombreArchivoErrorTecnico + AhoraMismo.ToString("yyyyMMdd HHmmss"));
                 f.Delete();
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoErrorTecnico, true);
             }
