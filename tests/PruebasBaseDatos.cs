@@ -79,6 +79,10 @@ namespace Pruebas
                 new[] { fila["FEZ"], fila["FM"], fila["FSZ"], fila["FHT"], fila["RadioZona"], fila["RadioTolerancia"],
                         fila["DirectorioArchivoFichadas"], fila["NombreArchivoFichadas"], fila["PuertoTCP"] });
 
+            parametros.FHT = null;
+            Assert.Equal(1, manejo.Modificar(parametros));
+            Assert.Equal(DBNull.Value, manejo.getAll().Rows[0]["FHT"]);
+
             Assert.Equal(1, manejo.Agregar(parametros));
             Assert.Equal(2, manejo.getAll().Rows.Count);
         }
@@ -98,10 +102,12 @@ namespace Pruebas
             Assert.Equal(1, dao.BuscarDuplicidadDatos(new cDispositivos { NumeroTelefono = "otro", IdFichada = 7 }).Rows.Count);
 
             porSOId.Nombre = "Beatriz";
+            porSOId.FEZ = "";
+            porSOId.FHT = "SI";
             porSOId.UltimaConexion = new DateTime(2026, 12, 1, 9, 15, 0);
             Assert.Equal(1, dao.Modificar(porSOId));
             cDispositivos modificado = dao.BuscarByIdDispositivoMobil(porSOId);
-            Assert.Equal("Beatriz", modificado.Nombre);
+            Assert.Equal(new[] { "Beatriz", "", "SI" }, new[] { modificado.Nombre, modificado.FEZ, modificado.FHT });
             Assert.Equal(new DateTime(2026, 12, 1, 9, 15, 0), modificado.UltimaConexion);
 
             Assert.Equal(1, dao.Eliminar(porSOId));

@@ -14,6 +14,7 @@ namespace Entidades
         private string _DirectorioArchivoFichadas;
         private string _NombreArchivoFichadas;
         private string _OpcionSobrescribirArchivo;
+        private string _OpcionMascaraNombreArchivo;
         private string _PuertoTCP;
 
 
@@ -74,6 +75,12 @@ namespace Entidades
         {
             get { return _OpcionSobrescribirArchivo; }
             set { _OpcionSobrescribirArchivo = value; }
+        }
+
+        public string OpcionMascaraNombreArchivo
+        {
+            get { return _OpcionMascaraNombreArchivo; }
+            set { _OpcionMascaraNombreArchivo = value; }
         }
 
         public string PuertoTCP

@@ -34,7 +34,7 @@ namespace Servidor.cDAOAccess
             OleDbParameter FEZParam = new OleDbParameter();
             FEZParam.ParameterName = "FEZ";
             if (pGenerales.FEZ.Length > 0)
-                FEZParam.Value = pGenerales.FEZ;
+                FEZParam.Value = pGenerales.FEZ[0].ToString();
             else
                 FEZParam.Value = DBNull.Value;
 
@@ -43,7 +43,7 @@ namespace Servidor.cDAOAccess
             OleDbParameter FMParam = new OleDbParameter();
             FMParam.ParameterName = "FM";
             if (pGenerales.FM.Length > 0)
-                FMParam.Value = pGenerales.FM;
+                FMParam.Value = pGenerales.FM[0].ToString();
             else
                 FMParam.Value = DBNull.Value;
 
@@ -52,7 +52,7 @@ namespace Servidor.cDAOAccess
 
             OleDbParameter parametroFSZ = new OleDbParameter();
             parametroFSZ.ParameterName = "FSZ";
-            parametroFSZ.Value = pGenerales.FSZ;
+            parametroFSZ.Value = pGenerales.FSZ[0].ToString();
 
             listaParametros.Add(parametroFSZ);
 
@@ -98,11 +98,20 @@ namespace Servidor.cDAOAccess
                 RadioZonaParametro.Value = DBNull.Value;
 
             listaParametros.Add(RadioZonaParametro);
+
+            OleDbParameter opcionMascaraNombreArchivoParam = new OleDbParameter();
+            opcionMascaraNombreArchivoParam.ParameterName = "opcionMascaraNombreArchivo";
+            if (pGenerales.OpcionMascaraNombreArchivo != null && pGenerales.OpcionMascaraNombreArchivo.Length > 0)
+                opcionMascaraNombreArchivoParam.Value = pGenerales.OpcionMascaraNombreArchivo;
+            else
+                opcionMascaraNombreArchivoParam.Value = DBNull.Value;
+
+            listaParametros.Add(opcionMascaraNombreArchivoParam);
             
             OleDbParameter FHTParam = new OleDbParameter();
             FHTParam.ParameterName = "FHT";
             if (pGenerales.FHT != null && pGenerales.FHT.Length > 0)
-                FHTParam.Value = pGenerales.FHT;
+                FHTParam.Value = pGenerales.FHT[0].ToString();
             else
                 FHTParam.Value = DBNull.Value;
 
@@ -110,8 +119,8 @@ namespace Servidor.cDAOAccess
             
             try
             {
-                retorno = conex.EjecutarOperacion("insert into ParametrosGenerales (DirectorioArchivoFichadas,FEZ,FM,FSZ,  NombreArchivoFichadas, OpcionSobrescribirArchivo,PuertoTCP,RadioTolerancia,RadioZona,FHT) " +
-                    " values ( @DirectorioArchivoFichadas,@FEZ,@FM,@FSZ,  @NombreArchivoFichadas, @OpcionSobrescribirArchivo,@PuertoTCP,@RadioTolerancia,@RadioZona,@FHT) ;",
+                retorno = conex.EjecutarOperacion("insert into ParametrosGenerales (DirectorioArchivoFichadas,FEZ,FM,FSZ,  NombreArchivoFichadas, OpcionSobrescribirArchivo,PuertoTCP,RadioTolerancia,RadioZona,opcionMascaraNombreArchivo,FHT) " +
+                    " values ( @DirectorioArchivoFichadas,@FEZ,@FM,@FSZ,  @NombreArchivoFichadas, @OpcionSobrescribirArchivo,@PuertoTCP,@RadioTolerancia,@RadioZona,@opcionMascaraNombreArchivo,@FHT) ;",
                     listaParametros, CommandType.Text);
 
             }
@@ -249,8 +258,8 @@ namespace Servidor.cDAOAccess
             //opcionMascaraNombreArchivo
             OleDbParameter opcionMascaraNombreArchivoParam = new OleDbParameter();
             opcionMascaraNombreArchivoParam.ParameterName = "opcionMascaraNombreArchivo";
-            if (pGenerales.RadioZona.Length > 0)
-                opcionMascaraNombreArchivoParam.Value = pGenerales.OpcionSobrescribirArchivo;
+            if (pGenerales.OpcionMascaraNombreArchivo != null && pGenerales.OpcionMascaraNombreArchivo.Length > 0)
+                opcionMascaraNombreArchivoParam.Value = pGenerales.OpcionMascaraNombreArchivo;
             else
                 opcionMascaraNombreArchivoParam.Value = DBNull.Value;
 
@@ -260,7 +269,7 @@ namespace Servidor.cDAOAccess
 
             OleDbParameter FHTParam = new OleDbParameter();
             FHTParam.ParameterName = "FHT";
-            if (pGenerales.FHT.Length > 0)
+            if (pGenerales.FHT != null && pGenerales.FHT.Length > 0)
                 FHTParam.Value = pGenerales.FHT[0].ToString();
             else
                 FHTParam.Value = DBNull.Value;

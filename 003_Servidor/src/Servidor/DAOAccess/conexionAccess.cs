@@ -33,6 +33,7 @@ namespace Servidor.cDAOAccess
             set { _cadenaConexion = value; }
         }
         private OleDbConnection conexion;
+        private Exception errorConexion;
         /// <summary>
         /// Constructor de Default de la clase conexión para access
         /// </summary>
@@ -60,10 +61,10 @@ namespace Servidor.cDAOAccess
                 conexion.Open();
                 return true;
             }
-            catch (Exception)
+            catch (Exception e)
             {
 
-
+                errorConexion = e;
                 return false;
             }
         }
@@ -100,12 +101,18 @@ namespace Servidor.cDAOAccess
                 }
                 comando.Connection = conexion;
                 //ejecuta el comando
-                retorno = comando.ExecuteNonQuery();
-                Desconectar();
+                try
+                {
+                    retorno = comando.ExecuteNonQuery();
+                }
+                finally
+                {
+                    Desconectar();
+                }
             }
             else
             {//en el caso que no se conecte excepcion
-                throw new Exception(" no se pudo conectar a la base de datos");
+                throw new Exception(" no se pudo conectar a la base de datos", errorConexion);
             }
             return retorno;
 
@@ -166,13 +173,19 @@ namespace Servidor.cDAOAccess
                 }
                 comando.Connection = conexion;
                 //ejecuta el comando
-                retorno = (int)comando.ExecuteScalar();
-                Desconectar();
+                try
+                {
+                    retorno = (int)comando.ExecuteScalar();
+                }
+                finally
+                {
+                    Desconectar();
+                }
             }
             else
             {
                 //en el caso que no se conecte excepcion
-                throw new Exception(" no se pudo conectar a la base de datos");
+                throw new Exception(" no se pudo conectar a la base de datos", errorConexion);
             }
             return retorno;
 
@@ -196,9 +209,9 @@ namespace Servidor.cDAOAccess
             
                 //COMPACT
                 jro.CompactDatabase(oldBase, newBase);
-                ret_valor = 0;
                 //BORRAR EL VIEJO Y RENOMBRAR AL VIEJO EL NUEVO COMPACTADO
                 pisarArchivo(DirBaseDatos, FileAccess, "new_" + FileAccess);
+                ret_valor = 0;
             }
             catch (Exception e)
             {

@@ -281,23 +281,23 @@ namespace Servidor.cDAOAccess
 
             OleDbParameter PFEZ = new OleDbParameter();
             PFEZ.ParameterName = "FEZ";
-            PFEZ.Value = disp.FEZ[0].ToString();
+            PFEZ.Value = disp.FEZ;
             parametros.Add(PFEZ);
 
             OleDbParameter PFHT = new OleDbParameter();
             PFHT.ParameterName = "FHT";
-            PFHT.Value = disp.FHT[0].ToString();
+            PFHT.Value = disp.FHT;
             parametros.Add(PFHT);
 
             OleDbParameter PFM = new OleDbParameter();
             PFM.ParameterName = "FM";
-            PFM.Value = disp.FM[0].ToString();
+            PFM.Value = disp.FM;
             parametros.Add(PFM);
 
 
             OleDbParameter PFSZ = new OleDbParameter();
             PFSZ.ParameterName = "FSZ";
-            PFSZ.Value = disp.FSZ[0].ToString();
+            PFSZ.Value = disp.FSZ;
             parametros.Add(PFSZ);
 
             OleDbParameter PIdDispositivoMobil = new OleDbParameter();
@@ -389,7 +389,7 @@ namespace Servidor.cDAOAccess
             {
                 retorno.IdDispositivoMobil = (int)dt.Rows[0]["idDispositivoMobil"];
                 retorno.SOId = (string)dt.Rows[0]["SOId"];
-                retorno.NumeroTelefono = (string)dt.Rows[0]["NumeroTelefono"];
+                retorno.NumeroTelefono = dt.Rows[0]["NumeroTelefono"].ToString();
                 retorno.IdFichada = (int)dt.Rows[0]["IdFichada"];
                 retorno.SO = dt.Rows[0]["SO"].ToString();
                 retorno.VersionSO = dt.Rows[0]["VersionSO"].ToString();
@@ -451,7 +451,7 @@ namespace Servidor.cDAOAccess
             {
                 retorno.IdDispositivoMobil = (int)dt.Rows[0]["idDispositivoMobil"];
                 retorno.SOId = (string)dt.Rows[0]["SOId"];
-                retorno.NumeroTelefono = (string)dt.Rows[0]["NumeroTelefono"];
+                retorno.NumeroTelefono = dt.Rows[0]["NumeroTelefono"].ToString();
                 retorno.IdFichada = (int)dt.Rows[0]["IdFichada"];
 
                 if (!(dt.Rows[0]["SO"] == DBNull.Value))
@@ -547,7 +547,7 @@ namespace Servidor.cDAOAccess
             {
                 retorno.IdDispositivoMobil = (int)dt.Rows[0]["idDispositivoMobil"];
                 retorno.SOId = (string)dt.Rows[0]["SOId"];
-                retorno.NumeroTelefono = (string)dt.Rows[0]["NumeroTelefono"];
+                retorno.NumeroTelefono = dt.Rows[0]["NumeroTelefono"].ToString();
                 retorno.IdFichada = (int)dt.Rows[0]["IdFichada"];
 
                 if (!(dt.Rows[0]["SO"] == DBNull.Value))
