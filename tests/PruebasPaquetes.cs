@@ -25,9 +25,10 @@ namespace Pruebas
         }
 
         [Fact]
-        public void Mapa_serializa_con_comas_y_deserializa_por_numeral()
+        public void Mapa_serializa_y_deserializa_por_numeral()
         {
-            Assert.Equal("a,b,c", Mapa.Serializar(new List<string> { "a", "b", "c" }));
+            Assert.Equal("a#b#c", Mapa.Serializar(new List<string> { "a", "b", "c" }));
+            Assert.Equal(new[] { "a", "b", "c" }, Mapa.Deserializar(Mapa.Serializar(new List<string> { "a", "b", "c" })));
             Assert.Null(Mapa.Serializar(new List<string>()));
             Assert.Equal(new[] { "a", "b" }, Mapa.Deserializar("a#b"));
             Assert.Empty(Mapa.Deserializar(""));

@@ -22,7 +22,7 @@ namespace Servidor.ManejoServidor
                 }
                 else
                 {
-                    strRet.Append(string.Format(",{0}", linea));
+                    strRet.Append(string.Format("#{0}", linea));
                 }
             }
 
