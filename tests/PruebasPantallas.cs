@@ -78,12 +78,28 @@ namespace Pruebas
 
             Buscar<TextBox>(pantalla, "txtPuertoTCP").Text = "6000";
             Buscar<ComboBox>(pantalla, "cmbFM").SelectedIndex = 0;
+            Buscar<CheckBox>(pantalla, "chkbSobrescribirArchivo").Checked = true;
+            Buscar<TextBox>(pantalla, "txtMascaraArchivo").Text = "fichadas_*.txt";
             Buscar<Button>(pantalla, "btnGrabar").PerformClick();
             DataRow fila = new cManejoParametrosGrales().getAll().Rows[0];
-            Assert.Equal(new object[] { "6000", "S" }, new[] { fila["PuertoTCP"], fila["FM"] });
+            Assert.Equal(new object[] { "6000", "S", "S", "fichadas_*.txt" },
+                new[] { fila["PuertoTCP"], fila["FM"], fila["OpcionSobrescribirArchivo"], fila["opcionMascaraNombreArchivo"] });
 
             Buscar<Button>(pantalla, "btnGenerarSemilla").PerformClick();
             Assert.Equal("Se genero la semilla Correctamente", Buscar<Label>(pantalla, "lblEstadoProcesos").Text);
+        }
+
+        [Fact]
+        public void Configuraciones_sin_parametros_se_abre_vacia_y_graba_la_primera_fila()
+        {
+            new cDAOAccessParametrosGenerales().Vaciar();
+            Form pantalla = Abrir("btnParametrosGenerales");
+            Assert.Equal("", Buscar<TextBox>(pantalla, "txtRadioZona").Text);
+            Buscar<ComboBox>(pantalla, "cmbFEZ").SelectedIndex = 0;
+            Buscar<Button>(pantalla, "btnGrabar").PerformClick();
+            DataTable tabla = new cManejoParametrosGrales().getAll();
+            Assert.Equal(1, tabla.Rows.Count);
+            Assert.Equal(new object[] { "S", "N" }, new[] { tabla.Rows[0]["FEZ"], tabla.Rows[0]["FSZ"] });
         }
 
         [Fact]
@@ -120,6 +136,11 @@ namespace Pruebas
             Assert.Equal("Deposito", Buscar<TextBox>(pantalla, "txtNombre").Text);
             Assert.Equal("200", Buscar<TextBox>(pantalla, "txtRadio").Text);
             Assert.Equal("1155550000", Buscar<DataGridView>(pantalla, "dgvDispositivos").Rows[0].Cells["numeroTelefono"].Value);
+
+            // Cancelar un Nuevo vuelve a la zona elegida, con su id para Borrar
+            Buscar<Button>(pantalla, "btnNuevo").PerformClick();
+            Buscar<Button>(pantalla, "btnCancelar").PerformClick();
+            Assert.Equal(zonas.Rows[0].Cells["IdZonaTrabajo"].Value.ToString(), Buscar<TextBox>(pantalla, "txtIdZonaTrabajo").Text);
         }
 
         [Fact]

@@ -94,6 +94,7 @@ namespace Servidor
             btnBorrar.Enabled = true;
             btnNuevo.Enabled = true;
 
+            txtIdZonaTrabajo.Text = dgvZonas.Rows[dgvZonas.SelectedCells[0].RowIndex].Cells["IdZonaTrabajo"].Value.ToString();
             txtNombre.Text = dgvZonas.Rows[dgvZonas.SelectedCells[0].RowIndex].Cells["Nombre"].Value.ToString();
             txtLatitud.Text = dgvZonas.Rows[dgvZonas.SelectedCells[0].RowIndex].Cells["Latitud"].Value.ToString();
             txtLongitud.Text = dgvZonas.Rows[dgvZonas.SelectedCells[0].RowIndex].Cells["Longitud"].Value.ToString();
@@ -356,7 +357,7 @@ namespace Servidor
                     }
                     dgvDispositivos.DataSource = dt;
                 }
-                else
+                else if (dt.Rows.Count == 0) // no borra los de otra zona elegida
                     dgvDispositivos.DataSource = null;
             }
         }
@@ -414,7 +415,7 @@ namespace Servidor
                     }
                     dgvZonas.DataSource = dt;
                 }
-                else
+                else if (dt.Rows.Count == 0) // no borra las de otro dispositivo elegido
                     dgvZonas.DataSource = null;
             }
         }

@@ -34,6 +34,8 @@ namespace Servidor
             cManejoParametrosGrales mParamGrales = new cManejoParametrosGrales();
             DataTable dtParamGrales = new DataTable("parmsGral");
             dtParamGrales = mParamGrales.getAll();
+            if (dtParamGrales.Rows.Count == 0) // sin parametros se muestra una fila vacia; Grabar la agrega
+                dtParamGrales.Rows.Add(dtParamGrales.NewRow());
 
             if (Convert.ToString(dtParamGrales.Rows[0]["FEZ"]) == "S")
                 cmbFEZ.SelectedIndex = 0;
@@ -65,6 +67,7 @@ namespace Servidor
             txtNombreArchivoFichadas.Text = Convert.ToString(dtParamGrales.Rows[0]["NombreArchivoFichadas"]);
             txtDirectorioFichadas.Text = Convert.ToString(dtParamGrales.Rows[0]["DirectorioArchivoFichadas"]);
             txtPuertoTCP.Text = Convert.ToString(dtParamGrales.Rows[0]["puertoTCP"]);
+            txtMascaraArchivo.Text = Convert.ToString(dtParamGrales.Rows[0]["opcionMascaraNombreArchivo"]);
 
         }
         private void btnSalir_Click(object sender, EventArgs e)
@@ -129,12 +132,13 @@ namespace Servidor
             parmsGral.NombreArchivoFichadas = txtNombreArchivoFichadas.Text;
             if (chkbSobrescribirArchivo.Checked)
             {
-                parmsGral.OpcionSobrescribirArchivo = "N";
+                parmsGral.OpcionSobrescribirArchivo = "S";
             }
             else
                 parmsGral.OpcionSobrescribirArchivo = "N";
             parmsGral.DirectorioArchivoFichadas = txtDirectorioFichadas.Text;
             parmsGral.PuertoTCP = txtPuertoTCP.Text;
+            parmsGral.OpcionMascaraNombreArchivo = txtMascaraArchivo.Text;
             parmsGral.RadioTolerancia = txtRadioTolerancia.Text;
             parmsGral.RadioZona = txtRadioZona.Text;
             parmsGral.FEZ = cmbFEZ.SelectedItem.ToString();
