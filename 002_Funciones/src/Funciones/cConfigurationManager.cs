@@ -15,7 +15,7 @@ namespace Negocio.Funciones
         public IPAddress GetExternalIp()
         {
             string whatIsMyIp = ConfigurationManager.AppSettings["PaginaIpPublica"];
-            string Reg1 = "(?<=<big>IP Publica: *)[^<\\s]+(?= *</big>)";
+            string patronIp = "(?<=<big>IP Publica: *)[^<\\s]+(?= *</big>)";
             WebClient wc = new WebClient();
                 UTF8Encoding utf8 = new UTF8Encoding();
             string requestHtml = "";
@@ -34,7 +34,7 @@ namespace Negocio.Funciones
             {
                 wc.Dispose();
             }
-            rx = new System.Text.RegularExpressions.Regex(Reg1);
+            rx = new System.Text.RegularExpressions.Regex(patronIp);
             mx = rx.Match(requestHtml);
             IPAddress externalIp = null;
             if (mx.Success)
@@ -55,11 +55,10 @@ namespace Negocio.Funciones
         public void ModificarConfiguracion(string directorio, string ArchivoAccess)
         {
             string nameSection = "appSettings";
-            Configuration c1 = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            string cp1 = c1.FilePath;
-            c1.AppSettings.Settings["DirectorioBaseDatos"].Value = directorio;
-            c1.AppSettings.Settings["NombreBase"].Value = ArchivoAccess;
-            c1.Save(ConfigurationSaveMode.Modified);
+            Configuration configuracion = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            configuracion.AppSettings.Settings["DirectorioBaseDatos"].Value = directorio;
+            configuracion.AppSettings.Settings["NombreBase"].Value = ArchivoAccess;
+            configuracion.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection(nameSection);
         }
 

@@ -30,9 +30,8 @@ namespace Negocio.Funciones
             {
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
             }
-            catch (Exception e1) 
+            catch (Exception) 
             {
-                string ss = e1.Message.ToString();
                 throw;
               }
         }
@@ -56,8 +55,7 @@ namespace Negocio.Funciones
         /// <param name="registro"></param>
         public void Escribir(string registro)
         {
-            DateTime AhoraMismo = new DateTime();
-            AhoraMismo = DateTime.Now;
+            DateTime AhoraMismo = DateTime.Now;
             if (file.BaseStream == null) // la escritura anterior cerro el archivo
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoFichadas, true);
             if (tamañoMaximo())

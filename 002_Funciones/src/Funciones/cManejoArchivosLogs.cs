@@ -47,8 +47,7 @@ namespace Negocio.Funciones
         /// <param name="notificacion"></param>
         public void Escribir(string notificacion)
         {
-            DateTime AhoraMismo = new DateTime();
-            AhoraMismo = DateTime.Now;
+            DateTime AhoraMismo = DateTime.Now;
             if (tamañoMaximo())
             {
                 file.Close();

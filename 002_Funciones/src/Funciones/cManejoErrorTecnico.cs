@@ -52,8 +52,7 @@ namespace Negocio.Funciones
         /// <param name="notificacion"></param>
         public void Escribir(string notificacion)
         {
-            DateTime AhoraMismo = new DateTime();
-            AhoraMismo = DateTime.Now;
+            DateTime AhoraMismo = DateTime.Now;
             if (file.BaseStream == null) // la escritura anterior cerro el archivo
                 file = new System.IO.StreamWriter(this.Path + "\\" + this.NombreArchivoErrorTecnico, true);
             if (tamañoMaximo())
