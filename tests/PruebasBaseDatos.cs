@@ -122,7 +122,6 @@ namespace Pruebas
             manejo.Agregar(Relacion(3, 1));
             manejo.Agregar(Relacion(3, 2));
             manejo.Agregar(Relacion(4, 1));
-            // Agregar llama "idDispositivoMobli" a su primer parametro: se enlaza por posicion, como en Jet
             Assert.True(manejo.buscarRelacion(Relacion(3, 2)));
             Assert.Equal(2, manejo.buscarByIdDispositivo(Relacion(3, -1)).Rows.Count);
             Assert.Equal(2, manejo.buscarByIdZona(Relacion(-1, 1)).Rows.Count);

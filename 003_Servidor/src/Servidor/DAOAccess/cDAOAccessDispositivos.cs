@@ -654,7 +654,7 @@ namespace Servidor.cDAOAccess
             int resultado = 0;
             conexionAccess objAcceso = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
-            OleDbParameter pIdDispositivoMobil = new OleDbParameter("idDispositivoMobli", relDisp.IdDispositivoMobil);
+            OleDbParameter pIdDispositivoMobil = new OleDbParameter("idDispositivoMobil", relDisp.IdDispositivoMobil);
             parametros.Add(pIdDispositivoMobil);
 
             OleDbParameter pIdZonaTrabajo = new OleDbParameter();

@@ -28,42 +28,42 @@ namespace Servidor.cDAOAccess
             conexionAccess Con = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
 
-            OleDbParameter Parametro0 = new OleDbParameter();
-            Parametro0.ParameterName = "Latitud";
+            OleDbParameter parametroLatitud = new OleDbParameter();
+            parametroLatitud.ParameterName = "Latitud";
             if (zonas.Latitud.Length>0)
-                Parametro0.Value = zonas.Latitud;
+                parametroLatitud.Value = zonas.Latitud;
             else
-                Parametro0.Value =System.DBNull.Value;
-            parametros.Add(Parametro0);
+                parametroLatitud.Value =System.DBNull.Value;
+            parametros.Add(parametroLatitud);
 
-            OleDbParameter Parametro1 = new OleDbParameter();
-            Parametro1.ParameterName = "Longitud";
+            OleDbParameter parametroLongitud = new OleDbParameter();
+            parametroLongitud.ParameterName = "Longitud";
             if (zonas.Longitud.Length>0)
-                Parametro1.Value = zonas.Longitud;
+                parametroLongitud.Value = zonas.Longitud;
             else
-                Parametro1.Value =System.DBNull.Value;
+                parametroLongitud.Value =System.DBNull.Value;
 
-            parametros.Add(Parametro1);
+            parametros.Add(parametroLongitud);
 
-            OleDbParameter Parametro2 = new OleDbParameter();
-            Parametro2.ParameterName = "Nombre";
-            Parametro2.Value = zonas.Nombre;
-            parametros.Add(Parametro2);
+            OleDbParameter parametroNombre = new OleDbParameter();
+            parametroNombre.ParameterName = "Nombre";
+            parametroNombre.Value = zonas.Nombre;
+            parametros.Add(parametroNombre);
 
-            OleDbParameter Parametro3 = new OleDbParameter();
-            Parametro3.ParameterName = "Radio";
-            Parametro3.Value = zonas.Radio;
-            parametros.Add(Parametro3);
+            OleDbParameter parametroRadio = new OleDbParameter();
+            parametroRadio.ParameterName = "Radio";
+            parametroRadio.Value = zonas.Radio;
+            parametros.Add(parametroRadio);
 
-            OleDbParameter Parametro4 = new OleDbParameter();
-            Parametro4.ParameterName = "RadioTolerancia";
-            Parametro4.Value = zonas.RadioTolerancia;
-            parametros.Add(Parametro4);
+            OleDbParameter parametroRadioTolerancia = new OleDbParameter();
+            parametroRadioTolerancia.ParameterName = "RadioTolerancia";
+            parametroRadioTolerancia.Value = zonas.RadioTolerancia;
+            parametros.Add(parametroRadioTolerancia);
 
-            OleDbParameter Parametro5 = new OleDbParameter();
-            Parametro5.ParameterName = "TiempoTolerancia";
-            Parametro5.Value = zonas.TiempoTolerancia;
-            parametros.Add(Parametro5);
+            OleDbParameter parametroTiempoTolerancia = new OleDbParameter();
+            parametroTiempoTolerancia.ParameterName = "TiempoTolerancia";
+            parametroTiempoTolerancia.Value = zonas.TiempoTolerancia;
+            parametros.Add(parametroTiempoTolerancia);
 
             try
             {
@@ -91,9 +91,9 @@ namespace Servidor.cDAOAccess
             conexionAccess Con = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
 
-            OleDbParameter Parametro0 = new OleDbParameter("IdZonaTrabajo", zonas.IdZonaTrabajo); 
+            OleDbParameter parametroIdZonaTrabajo = new OleDbParameter("IdZonaTrabajo", zonas.IdZonaTrabajo); 
             int filas = 0;
-            parametros.Add(Parametro0);
+            parametros.Add(parametroIdZonaTrabajo);
 
 
 
@@ -129,46 +129,46 @@ namespace Servidor.cDAOAccess
             conexionAccess Con = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
 
-            OleDbParameter Parametro0 = new OleDbParameter();
-            Parametro0.ParameterName = "Latitud";
+            OleDbParameter parametroLatitud = new OleDbParameter();
+            parametroLatitud.ParameterName = "Latitud";
             if (zonas.Latitud.Length > 0)
-                Parametro0.Value = zonas.Latitud;
+                parametroLatitud.Value = zonas.Latitud;
             else
-                Parametro0.Value = System.DBNull.Value;
-            parametros.Add(Parametro0);
+                parametroLatitud.Value = System.DBNull.Value;
+            parametros.Add(parametroLatitud);
 
-            OleDbParameter Parametro1 = new OleDbParameter();
-            Parametro1.ParameterName = "Longitud";
+            OleDbParameter parametroLongitud = new OleDbParameter();
+            parametroLongitud.ParameterName = "Longitud";
             if (zonas.Longitud.Length > 0)
-                Parametro1.Value = zonas.Longitud;
+                parametroLongitud.Value = zonas.Longitud;
             else
-                Parametro1.Value = System.DBNull.Value;
+                parametroLongitud.Value = System.DBNull.Value;
 
-            parametros.Add(Parametro1);
+            parametros.Add(parametroLongitud);
 
-            OleDbParameter Parametro2 = new OleDbParameter();
-            Parametro2.ParameterName = "Nombre";
-            Parametro2.Value = zonas.Nombre;
-            parametros.Add(Parametro2);
+            OleDbParameter parametroNombre = new OleDbParameter();
+            parametroNombre.ParameterName = "Nombre";
+            parametroNombre.Value = zonas.Nombre;
+            parametros.Add(parametroNombre);
 
-            OleDbParameter Parametro3 = new OleDbParameter();
-            Parametro3.ParameterName = "Radio";
-            Parametro3.Value = zonas.Radio;
-            parametros.Add(Parametro3);
+            OleDbParameter parametroRadio = new OleDbParameter();
+            parametroRadio.ParameterName = "Radio";
+            parametroRadio.Value = zonas.Radio;
+            parametros.Add(parametroRadio);
 
 
-            OleDbParameter Parametro4 = new OleDbParameter();
-            Parametro4.ParameterName = "RadioTolerancia";
-            Parametro4.Value = zonas.RadioTolerancia;
-            parametros.Add(Parametro4);
+            OleDbParameter parametroRadioTolerancia = new OleDbParameter();
+            parametroRadioTolerancia.ParameterName = "RadioTolerancia";
+            parametroRadioTolerancia.Value = zonas.RadioTolerancia;
+            parametros.Add(parametroRadioTolerancia);
 
-            OleDbParameter Parametro5 = new OleDbParameter();
-            Parametro5.ParameterName = "TiempoTolerancia";
-            Parametro5.Value =zonas.TiempoTolerancia;
-            parametros.Add(Parametro5);
+            OleDbParameter parametroTiempoTolerancia = new OleDbParameter();
+            parametroTiempoTolerancia.ParameterName = "TiempoTolerancia";
+            parametroTiempoTolerancia.Value =zonas.TiempoTolerancia;
+            parametros.Add(parametroTiempoTolerancia);
 
-            OleDbParameter Parametro6 = new OleDbParameter("IdZonaTrabajo", zonas.IdZonaTrabajo); 
-            parametros.Add(Parametro6);
+            OleDbParameter parametroIdZonaTrabajo = new OleDbParameter("IdZonaTrabajo", zonas.IdZonaTrabajo); 
+            parametros.Add(parametroIdZonaTrabajo);
 
             try
             {
@@ -194,8 +194,8 @@ namespace Servidor.cDAOAccess
             conexionAccess Con = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
 
-            OleDbParameter Parametro0 = new OleDbParameter("IdZonatrabajo", zona.IdZonaTrabajo);
-            parametros.Add(Parametro0);
+            OleDbParameter parametroIdZonaTrabajo = new OleDbParameter("IdZonatrabajo", zona.IdZonaTrabajo);
+            parametros.Add(parametroIdZonaTrabajo);
 
             DataTable tabla = new DataTable("ZonasTrabajo");
             
@@ -237,8 +237,8 @@ namespace Servidor.cDAOAccess
             conexionAccess Con = new conexionAccess();
             List<OleDbParameter> parametros = new List<OleDbParameter>();
 
-            OleDbParameter Parametro0 = new OleDbParameter("Nombre", zona.Nombre);
-            parametros.Add(Parametro0);
+            OleDbParameter parametroNombre = new OleDbParameter("Nombre", zona.Nombre);
+            parametros.Add(parametroNombre);
 
             DataTable tabla = new DataTable("ZonasTrabajo");
 
