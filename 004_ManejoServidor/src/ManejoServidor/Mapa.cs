@@ -31,9 +31,8 @@ namespace Servidor.ManejoServidor
 
         public static List<string> Deserializar(string entrada)
         {
-            string line = entrada;
             List<string> items = new List<string>();
-            if (string.IsNullOrEmpty(line))
+            if (string.IsNullOrEmpty(entrada))
                 return items;
 
             try

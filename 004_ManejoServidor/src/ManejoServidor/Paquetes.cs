@@ -1,7 +1,3 @@
-#region
-
-#endregion
-
 namespace Servidor.ManejoServidor
 {
     public class Paquetes

@@ -11,19 +11,19 @@ namespace Servidor.ManejoServidor
 {
     public class cManejoRelZonaDispisitivo
     {
-        public int Agregar(cRelDispositivosZonas Zona)
+        public int Agregar(cRelDispositivosZonas rDispZonas)
         {
             int retValue;
             var Relacion = new cDAOAccessRelDispositivosZonas();
-            retValue = Relacion.Agregar(Zona);
+            retValue = Relacion.Agregar(rDispZonas);
             return retValue;
         }
 
-        public int Eliminar(cRelDispositivosZonas Zona)
+        public int Eliminar(cRelDispositivosZonas rDispZonas)
         {
             int retValue;
             var Relacion = new cDAOAccessRelDispositivosZonas();
-            retValue = Relacion.Eliminar(Zona);
+            retValue = Relacion.Eliminar(rDispZonas);
             return retValue;
         }
 
@@ -35,11 +35,11 @@ namespace Servidor.ManejoServidor
             return retValue;
         }
 
-        public int Modificar(cRelDispositivosZonas Zona)
+        public int Modificar(cRelDispositivosZonas rDispZonas)
         {
             int retValue;
             var Relacion = new cDAOAccessRelDispositivosZonas();
-            retValue = Relacion.Modificar(Zona);
+            retValue = Relacion.Modificar(rDispZonas);
             return retValue;
         }
 
@@ -53,37 +53,34 @@ namespace Servidor.ManejoServidor
 
         public DataTable buscarByIdDispositivo(cRelDispositivosZonas rDispZonas)
         {
-            var unaZona = new cDAOAccessRelDispositivosZonas();
+            var Relacion = new cDAOAccessRelDispositivosZonas();
             DataTable datosDispositivo = new DataTable("zonas");
-            datosDispositivo = unaZona.BuscarZonasbyIdDispositivo(rDispZonas);
+            datosDispositivo = Relacion.BuscarZonasbyIdDispositivo(rDispZonas);
             return datosDispositivo;
         }
 
         public bool buscarRelacion(cRelDispositivosZonas rDispZonas)
         {
-            var unaZona = new cDAOAccessRelDispositivosZonas();
-            DataTable datosDispositivo = new DataTable("zonas");
-            var tieneZonaAsociada = false;
-            tieneZonaAsociada = unaZona.buscarRelacion(rDispZonas);
+            var Relacion = new cDAOAccessRelDispositivosZonas();
+            var tieneZonaAsociada = Relacion.buscarRelacion(rDispZonas);
 
             return tieneZonaAsociada;
         }
 
         public DataTable buscarByIdZona(cRelDispositivosZonas rDispZonas)
         {
-            var unaZona = new cDAOAccessRelDispositivosZonas();
+            var Relacion = new cDAOAccessRelDispositivosZonas();
             var datosDispositivo = new DataTable("zonasAsociadas");
-            datosDispositivo = unaZona.BuscarZonasbyIdZona(rDispZonas);
+            datosDispositivo = Relacion.BuscarZonasbyIdZona(rDispZonas);
             return datosDispositivo;
         }
 
         public void Vaciar(cDispositivos disp)
         {
-            var aux = 0;
-            var Vaciar = new cDAOAccessRelDispositivosZonas();
-            var Zona = new cRelDispositivosZonas();
-            Zona.IdDispositivoMobil = disp.IdDispositivoMobil;
-            aux = Vaciar.Vaciar(Zona);
+            var Relacion = new cDAOAccessRelDispositivosZonas();
+            var rDispZonas = new cRelDispositivosZonas();
+            rDispZonas.IdDispositivoMobil = disp.IdDispositivoMobil;
+            Relacion.Vaciar(rDispZonas);
         }
     }
 }
