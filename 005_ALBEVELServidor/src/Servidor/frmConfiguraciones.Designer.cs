@@ -412,7 +412,7 @@ namespace Servidor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Configuraciones";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmConfiguraciones_FormClosed);
-            this.Load += new System.EventHandler(this.frmParametrosGenerales_Load);
+            this.Load += new System.EventHandler(this.frmConfiguraciones_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

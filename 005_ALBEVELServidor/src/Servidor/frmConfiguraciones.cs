@@ -21,7 +21,7 @@ namespace Servidor
         // -- Funciones --
         //
         #region "Funciones"
-        private void frmParametrosGenerales_Load(object sender, EventArgs e)
+        private void frmConfiguraciones_Load(object sender, EventArgs e)
         {
 
             var c = new cConfigurationManager();

@@ -218,7 +218,7 @@ namespace Servidor
                 btnGrabar.Enabled = false;
                 btnEditar.Enabled = true;
                 btnCancelar.Enabled = false;
-                desactivarrCeldasEditables();
+                desactivarCeldasEditables();
                 cargarZonas();
                 dgvZonas.Enabled = true;
             }
@@ -251,7 +251,7 @@ namespace Servidor
             txtTiempoTolerancia.ReadOnly = false;
         }
 
-        private void desactivarrCeldasEditables()
+        private void desactivarCeldasEditables()
         {
             txtNombre.ReadOnly = true;
             txtLatitud.ReadOnly = true;
@@ -342,7 +342,7 @@ namespace Servidor
                             disp1.IdDispositivoMobil = Convert.ToInt32(dtDispAsociados.Rows[i]["IdDispositivoMobil"].ToString());
                             disp2 = manejoDisp.BuscarByIdDispositivoMobil(disp1);
                             row = dt.NewRow();
-                            row["IdDispositivoMobil"] = Convert.ToInt32(disp2.IdDispositivoMobil.ToString());
+                            row["IdDispositivoMobil"] = disp2.IdDispositivoMobil;
                             row["numeroTelefono"] = disp2.NumeroTelefono.ToString();
                             row["idFichada"] = disp2.IdFichada.ToString();
                             row["HoraEntrada"] = disp2.HoraEntrada.ToString();
@@ -404,11 +404,11 @@ namespace Servidor
                         z2.IdZonaTrabajo = Convert.ToInt32(dtDispAsociados.Rows[i]["idZonaTrabajo"].ToString());
                         z1 = manejoZ.BuscarByIdDispositivoMobil(z2);
                         row = dt.NewRow();
-                        row["IdZonatrabajo"] = Convert.ToInt32(z1.IdZonaTrabajo.ToString());
+                        row["IdZonatrabajo"] = z1.IdZonaTrabajo;
                         row["Nombre"] = z1.Nombre.ToString();
                         row["Latitud"] = z1.Latitud.ToString();
                         row["Longitud"] = z1.Longitud.ToString();
-                        row["Radio"] = z1.Radio.ToString().ToString();
+                        row["Radio"] = z1.Radio.ToString();
                         row["RadioTolerancia"] = z1.RadioTolerancia.ToString();
                         row["TiempoTolerancia"] = z1.TiempoTolerancia.ToString();
                         dt.Rows.Add(row);
